@@ -65,9 +65,15 @@ public class TelromexAd
         return TelromexAdClass.CallStatic<string>(TelromexPlugin.msaadi(), placementId);
     }
 
+    /// <summary>
+    /// Each value goes as a java.lang.Long, since a boxed long would ask for a primitive long and
+    /// miss the method that the short overload reaches with nulls.
+    /// </summary>
     public static string Show(string placementId, long? delay, long? timeout, string callback)
     {
-        return TelromexAdClass.CallStatic<string>(TelromexPlugin.msaas(), placementId, delay, timeout, callback);
+        return TelromexAdClass.CallStatic<string>(TelromexPlugin.msaas(), placementId,
+            delay == null ? null : new AndroidJavaObject("java.lang.Long", delay.Value),
+            timeout == null ? null : new AndroidJavaObject("java.lang.Long", timeout.Value), callback);
     }
 
     /// <summary>

@@ -51,6 +51,24 @@ namespace UnityEngine
 
     public class AndroidJavaObject
     {
+        readonly string description;
+
+        public AndroidJavaObject()
+        {
+        }
+
+        /// <summary>
+        /// Stands for a new Java object; it is written as its class and constructor arguments.
+        /// </summary>
+        public AndroidJavaObject(string className, params object[] args)
+        {
+            description = className + "(" + string.Join(", ", args) + ")";
+        }
+
+        public override string ToString()
+        {
+            return description ?? base.ToString();
+        }
     }
 
     public class AndroidJavaClass : AndroidJavaObject

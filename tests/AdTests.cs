@@ -50,7 +50,7 @@ public class AdTests : PluginTest
         string[] answers = new string[4];
         Assert.Equal(new[]
         {
-            Call(msaa(), msaas(), "inter, 100, 2000, OnClosed"),
+            Call(msaa(), msaas(), "inter, java.lang.Long(100), java.lang.Long(2000), OnClosed"),
             Call(msaa(), msaas(), "inter, , , OnClosed"),
             Call(msaa(), msaadi(), "inter"),
             Call(msaa(), msaage(), ""),
