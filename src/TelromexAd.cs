@@ -117,10 +117,10 @@ public class TelromexAd
         Debug.Log("TelromexAd.InitEvent");
         Type type = typeof(TelromexAdEvent);
         var obj = new GameObject("TelromexAd", type);
-        TelromexAdEvent TelromexAdEvent = obj.GetComponent<TelromexAdEvent>();
+        TelromexAdEvent telromexAdEvent = obj.GetComponent<TelromexAdEvent>();
         // A mismatch means Instance is not the component just created here, which is taken as a
         // sign of a copy placed in the scene.
-        if (TelromexAdEvent.Instance != TelromexAdEvent)
+        if (TelromexAdEvent.Instance != telromexAdEvent)
         {
             Debug.LogWarning(
                 "It looks like you have the " + type.Name + " on a GameObject in your scene. " +

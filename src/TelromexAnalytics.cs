@@ -156,10 +156,10 @@ public class TelromexAnalytics
         Debug.Log("TelromexAnaltyics.InitEvent");
         Type type = typeof(TelromexAnalyticsEvent);
         var obj = new GameObject("TelromexAnalytics", type);
-        TelromexAnalyticsEvent TelromexAnalyticsEvent = obj.GetComponent<TelromexAnalyticsEvent>();
+        TelromexAnalyticsEvent telromexAnalyticsEvent = obj.GetComponent<TelromexAnalyticsEvent>();
         // A mismatch means Instance is not the component just created, which is taken as a sign of
         // a copy placed in the scene.
-        if (TelromexAnalyticsEvent.Instance != TelromexAnalyticsEvent)
+        if (TelromexAnalyticsEvent.Instance != telromexAnalyticsEvent)
         {
             Debug.LogWarning(
                 "It looks like you have the " + type.Name + " on a GameObject in your scene. " +

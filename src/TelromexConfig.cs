@@ -35,10 +35,10 @@ public class TelromexConfig
         Debug.Log("TelromexConfig.InitEvent");
         Type type = typeof(TelromexConfigEvent);
         var obj = new GameObject("TelromexConfig", type);
-        TelromexConfigEvent TelromexConfigEvent = obj.GetComponent<TelromexConfigEvent>();
+        TelromexConfigEvent telromexConfigEvent = obj.GetComponent<TelromexConfigEvent>();
         // A mismatch means Instance is not the new component, which is taken as a sign of a copy
         // placed in the scene.
-        if (TelromexConfigEvent.Instance != TelromexConfigEvent)
+        if (TelromexConfigEvent.Instance != telromexConfigEvent)
         {
             Debug.LogWarning(
                 "It looks like you have the " + type.Name + " on a GameObject in your scene. " +

@@ -47,10 +47,10 @@ public class TelromexNotification
         Debug.Log("TelromexNotification.InitEvent");
         Type type = typeof(TelromexNotificationEvent);
         var obj = new GameObject("TelromexNotification", type);
-        TelromexNotificationEvent TelromexNotificationEvent = obj.GetComponent<TelromexNotificationEvent>();
+        TelromexNotificationEvent telromexNotificationEvent = obj.GetComponent<TelromexNotificationEvent>();
         // A mismatch means Instance is not the component just created, which is taken as a sign of
         // a copy placed in the scene.
-        if (TelromexNotificationEvent.Instance != TelromexNotificationEvent)
+        if (TelromexNotificationEvent.Instance != telromexNotificationEvent)
         {
             Debug.LogWarning(
                 "It looks like you have the " + type.Name + " on a GameObject in your scene. " +
